@@ -1,0 +1,58 @@
+using Verse.Sound;
+using RimWorld;
+using Verse;
+using Verse.AI;
+
+namespace SollaRen
+{
+    /// <summary>
+    /// Projectile that moves its launcher to where it explodes.
+    /// </summary>
+    public class Projectile_SollaRen : Projectile
+    {
+        private int ticksToDe;
+
+        public override void ExposeData()
+        {
+            base.ExposeData();
+            Scribe_Values.Look(ref ticksToDe, "ticksToDe", 0);
+        }
+
+        public override void Tick()
+        {
+            base.Tick();
+            // Zero means no countdown is running, so nothing happens on later ticks.
+            if (ticksToDe > 0)
+            {
+                ticksToDe--;
+                if (ticksToDe <= 0)
+                {
+                    Explode();
+                }
+            }
+        }
+
+        protected override void Impact(Thing hitThing)
+        {
+            // Explodes on impact only when the def sets no delay; otherwise nothing here calls
+            // Explode.
+            if (def.projectile.explosionDelay == 0)
+            {
+                Explode();
+            }
+        }
+
+        protected virtual void Explode()
+        {
+            this.Destroy();
+            // Position stays readable after Destroy, so the launcher still lands on the
+            // projectile's last cell.
+            launcher.Position = base.Position;
+            Pawn pawn = launcher as Pawn;
+            if (pawn != null)
+            {
+                pawn.jobs.EndCurrentJob(JobCondition.InterruptForced, true);
+            }
+        }
+    }
+}
