@@ -1,0 +1,56 @@
+using System;
+using SollaRen;
+using Verse;
+using Verse.AI;
+using Xunit;
+
+public class JobTests
+{
+    readonly Pawn pawn = new Pawn();
+
+    void JobEnded() => Assert.Equal(JobCondition.InterruptForced, pawn.jobs.ended);
+
+    Projectile_SollaRen Fly() => new Projectile_SollaRen { launcher = pawn, destination = new IntVec3(3, 4), ticksToImpact = 1 };
+
+    [Fact]
+    public void TeleportSkipsFogAndWalls()
+    {
+        var map = new Map(2);
+        map.fog[0, 0] = map.walls[1, 0] = map.walls[0, 1] = true;
+        for (int i = 0; i < 20; i++)
+        {
+            Assert.NotNull(new DamageWorker_ElsavanRandomTeleport().Apply(new DamageInfo { Instigator = new Thing { Map = map } }, pawn));
+            Assert.Equal(new IntVec3(1, 1), pawn.Position);
+        }
+        JobEnded();
+    }
+
+    [Fact]
+    public void DamageDropsThingsNextToInstigator()
+    {
+        foreach (var hit in new[] { pawn, new Thing() })
+        {
+            Assert.NotNull(new DamageWorker_SollaRen().Apply(new DamageInfo { Instigator = new Thing() }, hit));
+            Assert.Equal(1, Math.Max(Math.Abs(hit.Position.x), Math.Abs(hit.Position.z)));
+        }
+        JobEnded();
+    }
+
+    [Fact]
+    public void ProjectileMovesLauncherWhereItExplodes()
+    {
+        var projectile = Fly();
+        projectile.Tick();
+        Assert.True(projectile.Destroyed);
+        Assert.Equal(projectile.destination, pawn.Position);
+        JobEnded();
+    }
+
+    [Fact]
+    public void VerbMovesCasterToTarget()
+    {
+        Assert.True(new Verb_SollaRen { caster = pawn }.TryStartCastOn(new LocalTargetInfo { Cell = new IntVec3(2, 3) }));
+        Assert.Equal(new IntVec3(2, 3), pawn.Position);
+        JobEnded();
+    }
+}
