@@ -34,11 +34,14 @@ namespace SollaRen
 
         protected override void Impact(Thing hitThing)
         {
-            // Explodes on impact only when the def sets no delay; otherwise nothing here calls
-            // Explode.
+            // Explodes on impact when the def sets no delay; otherwise Tick counts the delay down.
             if (def.projectile.explosionDelay == 0)
             {
                 Explode();
+            }
+            else
+            {
+                ticksToDe = def.projectile.explosionDelay;
             }
         }
 

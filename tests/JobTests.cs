@@ -47,6 +47,22 @@ public class JobTests
     }
 
     [Fact]
+    public void DelayedExplosionSurvivesSaveAndLoad()
+    {
+        var landed = Fly();
+        landed.def.projectile.explosionDelay = 3;
+        landed.Tick();
+        landed.ExposeData();
+        Scribe_Values.loading = true;
+        var loaded = new Projectile_SollaRen { launcher = pawn, Position = landed.Position };
+        loaded.ExposeData();
+        loaded.Tick();
+        Assert.Equal(new IntVec3(), pawn.Position);
+        loaded.Tick();
+        Assert.Equal(loaded.Position, pawn.Position);
+    }
+
+    [Fact]
     public void VerbMovesCasterToTarget()
     {
         Assert.True(new Verb_SollaRen { caster = pawn }.TryStartCastOn(new LocalTargetInfo { Cell = new IntVec3(2, 3) }));
