@@ -2,7 +2,6 @@
 using SollaRen;
 using Verse;
 
-// Plays the game's part once for each job.
 var caster = new Pawn { Map = new Map(5), Position = new IntVec3(2, 2) };
 var hit = new Pawn();
 var dinfo = new DamageInfo { Instigator = caster };

@@ -1,6 +1,6 @@
 // Stand-in for the game's assemblies.
 using System;
-using System.Collections.Generic;
+using System.Collections;
 using Verse;
 using Verse.AI;
 
@@ -14,10 +14,6 @@ namespace Verse
         public bool Destroyed;
 
         public void Destroy() => Destroyed = true;
-
-        public virtual void Tick()
-        {
-        }
 
         public virtual void ExposeData()
         {
@@ -68,24 +64,22 @@ namespace Verse
         public int explosionDelay;
     }
 
-    public class Projectile : Thing
+    public abstract class Projectile : Thing
     {
         public Thing launcher;
         public IntVec3 destination;
         public int ticksToImpact;
 
-        public override void Tick()
+        public virtual void Tick()
         {
-            if (ticksToImpact > 0 && --ticksToImpact == 0)
+            if (--ticksToImpact == 0)
             {
                 Position = destination;
                 Impact(null);
             }
         }
 
-        protected virtual void Impact(Thing hitThing)
-        {
-        }
+        protected abstract void Impact(Thing hitThing);
     }
 
     public struct LocalTargetInfo
@@ -124,10 +118,10 @@ namespace Verse
     public static class Scribe_Values
     {
         public static bool loading;
-        public static Dictionary<string, object> saved = new Dictionary<string, object>();
+        public static Hashtable saved = new Hashtable();
 
         public static void Look<T>(ref T value, string label, T defaultValue) =>
-            value = !loading ? (T)(saved[label] = value) : saved.TryGetValue(label, out object v) ? (T)v : defaultValue;
+            value = !loading ? (T)(saved[label] = value) : saved[label] is T v ? v : defaultValue;
     }
 }
 
