@@ -13,9 +13,14 @@ namespace SollaRen
     {
         public override DamageResult Apply(DamageInfo dinfo, Thing thing)
         {
-            // Needs a non-null instigator; the chosen cell is not checked for bounds or
-            // standability.
-            thing.Position = dinfo.Instigator.Position.RandomAdjacentCell8Way();
+            // Needs a non-null instigator on a map; the chosen cell is not checked for standability.
+            IntVec3 cell;
+            do
+            {
+                cell = dinfo.Instigator.Position.RandomAdjacentCell8Way();
+            }
+            while (!cell.InBounds(dinfo.Instigator.Map));
+            thing.Position = cell;
             if (thing is Pawn)
             {
                 Pawn pawn = thing as Pawn;

@@ -47,7 +47,9 @@ namespace Verse
             return new IntVec3(x + i % 3 - 1, z + i / 3 - 1);
         }
 
-        public bool Standable(Map map) => (uint)x < map.size && (uint)z < map.size && !map.walls[x, z];
+        public bool InBounds(Map map) => (uint)x < map.size && (uint)z < map.size;
+
+        public bool Standable(Map map) => InBounds(map) && !map.walls[x, z];
 
         public bool Fogged(Map map) => map.fog[x, z];
 

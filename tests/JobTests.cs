@@ -1,4 +1,3 @@
-using System;
 using SollaRen;
 using Verse;
 using Verse.AI;
@@ -28,10 +27,11 @@ public class JobTests
     [Fact]
     public void DamageDropsThingsNextToInstigator()
     {
-        foreach (var hit in new[] { pawn, new Thing() })
+        for (int i = 0; i < 9; i++)
         {
-            Assert.NotNull(new DamageWorker_SollaRen().Apply(new DamageInfo { Instigator = new Thing() }, hit));
-            Assert.Equal(1, Math.Max(Math.Abs(hit.Position.x), Math.Abs(hit.Position.z)));
+            var hit = i > 0 ? new Thing() : pawn;
+            Assert.NotNull(new DamageWorker_SollaRen().Apply(new DamageInfo { Instigator = new Thing { Map = new Map(2) } }, hit));
+            Assert.Contains(hit.Position, new[] { new IntVec3(1, 0), new IntVec3(0, 1), new IntVec3(1, 1) });
         }
         JobEnded();
     }
