@@ -47,10 +47,10 @@ namespace SollaRen
 
         protected virtual void Explode()
         {
-            this.Destroy();
+            Destroy();
             // Position stays readable after Destroy, so the launcher still lands on the
             // projectile's last cell.
-            launcher.Position = base.Position;
+            launcher.Position = Position;
             Pawn pawn = launcher as Pawn;
             if (pawn != null)
             {
