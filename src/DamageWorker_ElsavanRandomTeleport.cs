@@ -29,7 +29,7 @@ namespace SollaRen
         /// </summary>
         public static IntVec3 StandDorp(Map map)
         {
-            return CellFinderLoose.RandomCellWith((IntVec3 c) => c.Standable(map) && !c.Fogged(map), map, 1000);
+            return CellFinderLoose.RandomCellWith(c => c.Standable(map) && !c.Fogged(map), map, 1000);
         }
     }
 }
