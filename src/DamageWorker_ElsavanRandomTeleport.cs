@@ -14,7 +14,7 @@ namespace SollaRen
         public override DamageResult Apply(DamageInfo dinfo, Thing thing)
         {
             Map map = dinfo.Instigator.Map;
-            thing.Position = StandDorp(map);
+            thing.Position = RandomStandableCell(map);
             if (thing is Pawn)
             {
                 Pawn pawn = thing as Pawn;
@@ -27,7 +27,7 @@ namespace SollaRen
         /// Tries up to 1000 random cells; only standable cells outside fog qualify, so the target
         /// never lands in unexplored space.
         /// </summary>
-        public static IntVec3 StandDorp(Map map)
+        public static IntVec3 RandomStandableCell(Map map)
         {
             return CellFinderLoose.RandomCellWith(c => c.Standable(map) && !c.Fogged(map), map, 1000);
         }
